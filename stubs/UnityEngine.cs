@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: a bundle file here is plain text naming its assets, one a line.
+// Stand-in for the Unity engine: a bundle file here is plain text, the line UnityFS, then its assets' names, one a line.
 using System.Collections.Generic;
 using System.IO;
 
@@ -13,9 +13,13 @@ namespace UnityEngine
     {
         private HashSet<string> assets;
 
+        /// <summary>
+        /// Gives null for a file that is no bundle, as Unity does.
+        /// </summary>
         public static AssetBundle LoadFromFile(string path)
         {
-            return new AssetBundle { assets = new HashSet<string>(File.ReadAllLines(path)) };
+            string[] lines = File.ReadAllLines(path);
+            return lines.Length > 0 && lines[0] == "UnityFS" ? new AssetBundle { assets = new HashSet<string>(lines) } : null;
         }
 
         /// <summary>

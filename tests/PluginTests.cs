@@ -32,6 +32,11 @@ namespace Tests
             Assert.Contains("Bundle not found: Localization.bundle", output.ToString());
             Assert.Equal("b", FontAfterAwake("b"));
 
+            // A file that is no bundle loads as null, so nothing is patched either.
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(Paths.BepInExRootPath, "Bundles")).FullName, "Localization.bundle"), "3270-Regular");
+            Awake(new FixLagScan.Plugin());
+            Assert.Equal("b", FontAfterAwake("b"));
+
             Paths.BepInExRootPath = Path.Combine(AppContext.BaseDirectory, "../../../../001_FixLagScan");
             Awake(new FixLagScan.Plugin());
 

@@ -24,7 +24,7 @@ internal class BundleLoader
             // Localization stays null until this call succeeds, and the font patch reads it, so
             // patches must only be applied after this returns true.
             Localization = AssetBundle.LoadFromFile(bundlePath);
-            return true;
+            return Localization != null;
         }
         catch (Exception ex)
         {

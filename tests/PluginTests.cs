@@ -37,7 +37,7 @@ namespace Tests
             Awake(new FixLagScan.Plugin());
             Assert.Equal("b", FontAfterAwake("b"));
 
-            Paths.BepInExRootPath = Path.Combine(AppContext.BaseDirectory, "../../../../001_FixLagScan");
+            Paths.BepInExRootPath = Path.Combine(AppContext.BaseDirectory, "../../../../FixLagScan");
             Awake(new FixLagScan.Plugin());
 
             Assert.Equal("3270-Regular", FontAfterAwake("b"));
